@@ -16,12 +16,8 @@ using System.Windows.Forms;
 
 
 using TrackIt.Utility.Common;
-using TrackIt.Utility.Common.Localization;
 using TrackIt.Utility.Common.Logging;
-using TrackIt.Utility.Common.Security;
-using TrackIt.Utility.Common.Worker;
 using TrackIt.Framework.ErrorHandling;
-using TrackIt.Framework.Component;
 using TrackIt.Core.ServiceManagement;
 using TrackIt.Core.Configuration;
 using TrackIt.Core.Licensing;
