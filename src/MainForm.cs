@@ -646,13 +646,13 @@ namespace TrackIt.Application.ServiceManagementTool
                             index++;
                         }
 
-                        // Carries the horizontal scroll over to the rebuilt grid. For example,
-                        // with a width of 992 and an offset of 100, the offset becomes 892.
+                        // Carries the horizontal scroll over to the rebuilt grid, so a refresh
+                        // keeps the columns the user scrolled to in view.
                         Int32 hScrollOffset = this.managedServicesGridView.HorizontalScrollingOffset;
 
                         if (hScrollOffset > 0)
                         {
-                            this.managedServicesGridView.HorizontalScrollingOffset = this.managedServicesGridView.Width - hScrollOffset;
+                            this.managedServicesGridView.HorizontalScrollingOffset = hScrollOffset;
                         }
 
                         this.EnableTimer(true);

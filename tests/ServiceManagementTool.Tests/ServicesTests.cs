@@ -1,8 +1,10 @@
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
+using TrackIt.Application.ServiceManagementTool;
 using TrackIt.Core.ServiceManagement;
 using TrackIt.Utility.Common;
 using Xunit;
@@ -51,6 +53,21 @@ namespace ServiceManagementTool.Tests
             finally
             {
                 ApplicationConfiguration.Set("PollingInterval", "5");
+            }
+        }
+
+        [Fact]
+        public void RefreshKeepsTheHorizontalScroll()
+        {
+            using (ToolSession tool = new ToolSession())
+            {
+                tool.StartPolling();
+                tool.Form.Width = 500;
+                tool.Pump(200);
+                tool.Grid.HorizontalScrollingOffset = 100;
+                typeof(MainForm).GetMethod("serviceStatusTimer_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tool.Form, new Object[] { null, EventArgs.Empty });
+
+                Assert.Equal(100, tool.Grid.HorizontalScrollingOffset);
             }
         }
 
