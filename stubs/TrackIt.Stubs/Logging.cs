@@ -8,7 +8,6 @@ using TrackIt.Utility.Common;
 
 namespace TrackIt.Utility.Common.Logging
 {
-    [Serializable]
     public enum LoggingLevel
     {
         Info,

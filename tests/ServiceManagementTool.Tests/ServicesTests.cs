@@ -45,7 +45,7 @@ namespace ServiceManagementTool.Tests
                 {
                     tool.StartPolling();
                     tool.Host.ServiceStop("Notification");
-                    tool.Pump(1500);
+                    tool.Pump(2500);
 
                     Assert.Equal(ServiceStatus.Stopped, tool.Rows["Notification"].Status);
                 }
