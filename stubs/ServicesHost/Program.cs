@@ -65,7 +65,7 @@ namespace TrackIt.ServicesHost
                 throw new InvalidOperationException(String.Format("Cannot open {0} service on computer '{1}'.", serviceName, Environment.MachineName));
             }
 
-            return _host.IsStarted ? ServiceStatus.Running : ServiceStatus.Stopped;
+            return _host.IsRunning ? ServiceStatus.Running : ServiceStatus.Stopped;
         }
 
         public override ServiceStatus Stop(String serviceName)

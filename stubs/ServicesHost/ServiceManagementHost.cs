@@ -53,11 +53,6 @@ namespace TrackIt.ServicesHost
             _scheduler = new Timer(RunScheduledWork, null, 1000, 1000);
         }
 
-        public Boolean IsStarted
-        {
-            get { return _started; }
-        }
-
         /// <summary>
         /// Starting the instance opens its endpoints and starts every licensed service.
         /// </summary>
