@@ -602,7 +602,10 @@ namespace TrackIt.Application.ServiceManagementTool
 
                         // The ManagedServicesInfos getter clears, refills and sorts the same list
                         // object on every call. The bound list and the loop below therefore see
-                        // the same items in the same order.
+                        // the same items in the same order. Refresh tells the list's currency
+                        // manager that the list changed, so its current row stays inside a
+                        // shorter list.
+                        ((CurrencyManager)this.managedServicesGridView.BindingContext[this.ManagedServicesInfos]).Refresh();
                         this.managedServicesGridView.DataSource = this.ManagedServicesInfos;
 
                         DataGridViewRowCollection rows = this.managedServicesGridView.Rows;
@@ -660,11 +663,14 @@ namespace TrackIt.Application.ServiceManagementTool
                         this.managedServicesGridView.ClearSelection();
 
                         // Reselects rows by their old indices. If the list has changed in length
-                        // or order, a different row may be selected, or the index may fall outside
-                        // the new row range.
+                        // or order, a different row may be selected; an index outside the new row
+                        // range is skipped.
                         foreach (Int32 selectedIndex in selectedIndices)
                         {
-                            this.managedServicesGridView.Rows[selectedIndex].Selected = true;
+                            if (selectedIndex < this.managedServicesGridView.Rows.Count)
+                            {
+                                this.managedServicesGridView.Rows[selectedIndex].Selected = true;
+                            }
                         }
                         this.managedServicesGridView.ResumeLayout();
                     }
@@ -1112,7 +1118,7 @@ namespace TrackIt.Application.ServiceManagementTool
             else
             {
                 // The probe answered in time, so the status is queried again on this thread to get
-                // a value the caller can use. Any exception here is swallowed and Unknown is
+                // a value the caller can use. An exception here is shown to the user and Unknown is
                 // returned.
                 try
                 {
@@ -1130,8 +1136,11 @@ namespace TrackIt.Application.ServiceManagementTool
                         this.EnableControls(false);
                     }
                 }
-                catch
+                catch (Exception e)
                 {
+                    ErrorDialog.Show(this,
+                                     "Could not obtain Service Management status.",
+                                     ErrorUtility.GetExceptionReport(e));
                 }
             }
 
