@@ -236,7 +236,7 @@ namespace TrackIt.Application.ServiceManagementTool
 
                 if (ValueUtility.IsNotEmptyOrNullString(value))
                 {
-                    title = "Track-It! Service Management Tool" + " - " + value;
+                    title += " - " + value;
                 }
 
                 this.Text = title;
@@ -1155,8 +1155,8 @@ namespace TrackIt.Application.ServiceManagementTool
         {
             try
             {
-                ServiceStatus serviceStatus = WindowsServiceControlManager.GetServiceStatus(ServiceManagementInstanceName,
-                                                                                            ServiceManagementHostName);
+                WindowsServiceControlManager.GetServiceStatus(ServiceManagementInstanceName,
+                                                              ServiceManagementHostName);
                 // Reached only when GetServiceStatus returned normally. An exception keeps the
                 // flag set, which the waiting loop treats as a timeout.
                 _serviceManagementCheckRunning = false;
